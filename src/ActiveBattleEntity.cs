@@ -1,0 +1,7 @@
+public class ActiveBattleEntity : BattleEntity
+{
+    public virtual void WakeUp()
+    {
+        gameObject.SetActive(true);
+    }
+}

@@ -1,0 +1,7 @@
+using Obscured;
+
+public class GameState {
+
+	public ArenaOffice ArenaOffice = new ArenaOffice ();
+	public Wallet Wallet = new Wallet ();
+}

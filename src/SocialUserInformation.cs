@@ -1,0 +1,6 @@
+public class SocialUserInformation
+{
+	public enum SocialNetworkIdentifier
+	{
+	}
+}
