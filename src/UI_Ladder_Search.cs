@@ -83,10 +83,10 @@ public class UI_Ladder_Search : MonoBehaviour {
 	public void ShowOpponent () {
 		searchingObj.SetActive (false);
 		opponentObj.SetActive (true);
-		var handler = Singleton<GameState>.Instance.ArenaOffice;
-		researchButton.interactable = handler.CanRefresh;
+		var arenaOffice = Singleton<GameState>.Instance.ArenaOffice;
+		researchButton.interactable = arenaOffice.CanRefresh;
 
-		opponentObj.GetComponent<UI_DetailInfo> ().SetInfo (handler.CurrentOpponent);
+		opponentObj.GetComponent<UI_DetailInfo> ().SetInfo (arenaOffice.CurrentOpponent);
 		if (null != SearchEnemySuccessListener) {
 			SearchEnemySuccessListener ();
 		}
